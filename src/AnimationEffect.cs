@@ -1,0 +1,30 @@
+using UnityEngine;
+
+/// <summary>
+/// Pulses a transform between two scales.
+/// </summary>
+public class AnimationEffect : MonoBehaviour {
+	public Transform _Object;
+	public Vector3 _IntialScale;
+	public Vector3 _FInalScale;
+	public float _Delay;
+	private Vector3 mCurrentScale;
+
+	void Start () {
+		mCurrentScale = _IntialScale;
+	}
+	void Update () {
+		_Object.localScale = Vector3.MoveTowards(_Object.localScale, mCurrentScale, 20 * 0.01f * Time.deltaTime);
+
+		// Only checks for growth; if the final scale is smaller than the initial one, the target
+		// flips every frame.
+		if (_Object.localScale.x >= mCurrentScale.x)
+		{
+         
+         if (mCurrentScale == _IntialScale)
+			mCurrentScale = _FInalScale;
+		   else
+		   mCurrentScale = _IntialScale;
+		}
+	}
+}

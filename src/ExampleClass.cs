@@ -1,0 +1,76 @@
+using UnityEngine;
+
+/// <summary>
+/// Scrolls a material's texture to move the background while play runs.
+/// </summary>
+public class ExampleClass : MonoBehaviour
+{
+	public float _ScrollSpeed = 0.5f;
+	public Material _Rend;
+	public Dir _CurrentDir;
+
+	public enum Dir
+	{
+		Xdir,
+		YDir,
+		ZDir
+	}
+	// Use this for initialization
+	void Start()
+	{
+		EventControl._Instances._GameStart += GameStrat;
+		EventControl._Instances._GameResume += GameResume;
+		EventControl._Instances._GamePause += GamePaue;
+		EventControl._Instances._GameOver += GameOver;
+		enabled = false;
+		_ScrollSpeed = GameConstants._fBgMoveSpeed;
+	}
+
+	// Update is called once per frame
+	void Update()
+	{
+		// _ScrollSpeed is eased toward the global speed but the offset below reads the global
+		// speed directly.
+		_ScrollSpeed = Mathf.Lerp(_ScrollSpeed, GameConstants._fBgMoveSpeed, Time.deltaTime * 50);
+
+		switch (_CurrentDir)
+		{
+			case Dir.Xdir:
+			{
+				// Offset grows with total time, e.g. 0.5 speed at 10 s gives 5; wrapping depends
+				// on the texture repeat mode.
+				float offset = (Time.time * (GameConstants._fBgMoveSpeed));
+				_Rend.SetTextureOffset("_MainTex", new Vector2(offset, 0));
+				break;
+			}
+			case Dir.YDir:
+			{
+				// Negated so the Y scroll runs in the opposite direction to X.
+				float offset = (Time.time * (GameConstants._fBgMoveSpeed) * (-1));
+				_Rend.SetTextureOffset("_MainTex", new Vector2(0, offset));
+				break;
+			}
+			case Dir.ZDir:
+			{
+				break;
+			}
+		}
+	}
+
+	public void GameStrat()
+	{
+		enabled = true;
+	}
+	public void GamePaue()
+	{
+		enabled = false;
+	}
+	public void GameResume()
+	{
+		enabled = true;
+	}
+	public void GameOver()
+	{
+		enabled = false;
+	}
+}

@@ -1,0 +1,76 @@
+using UnityEngine;
+
+public class type3Script : MonoBehaviour
+{
+    public GameObject type3Spark1;
+    public GameObject type3Spark2;
+    public GameObject MGIcon;
+    private float sparkMoveSpeed;
+    private float posX;
+    private float posY;
+	// Use this for initialization
+	void Start ()
+    {
+        posX = transform.position.x;
+        // posY sits 0.9 below the object. Sparks travel between posY+0.48 and posY+1.25, so from
+        // 0.42 below the object to 0.35 above it.
+        posY = transform.position.y - 0.9f;
+        print("pos::" + posX + "::" + posY);
+        scaleOut();
+        // This is a duration in seconds, not a speed. It must be set before moveTo1, which uses it
+        // for both Invoke and tween time.
+        sparkMoveSpeed = 1;
+        moveTo1();
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{	
+
+	}
+	/// <summary>
+	/// scaleIn and scaleOut call each other every 0.5 s, pulsing MGIcon between 0.7 and 1.
+	/// </summary>
+	public void scaleIn()
+	{
+		Invoke("scaleOut",0.5f);
+		iTween.ScaleTo (MGIcon, iTween.Hash ("x",1,"y",1,"time",0.5f,"easetype",iTween.EaseType.linear));
+	}
+	public void scaleOut()
+	{
+		Invoke("scaleIn",0.5f);
+		iTween.ScaleTo (MGIcon, iTween.Hash ("x",0.7f,"y",0.7f,"time",0.5f,"easetype",iTween.EaseType.linear));
+	}
+    /// <summary>
+    /// Four legs make one loop: 1 s across, 0.5 s vertical, 1 s back, 0.5 s vertical, so 3 s in
+    /// all. The two sparks always move in opposite x directions.
+    /// </summary>
+    public void moveTo1()
+    {
+        Invoke("moveTo2", sparkMoveSpeed);
+        iTween.MoveTo(type3Spark1, iTween.Hash("x", posX - 1.18f,  "time", sparkMoveSpeed, "easetype", iTween.EaseType.linear));
+        iTween.MoveTo(type3Spark2, iTween.Hash("x", posX + 1.13f,  "time", sparkMoveSpeed, "easetype", iTween.EaseType.linear));
+
+    }
+    public void moveTo2()
+    {
+        Invoke("moveTo3", sparkMoveSpeed / 2);
+        iTween.MoveTo(type3Spark1, iTween.Hash("y",posY + 0.48f,  "time", sparkMoveSpeed/2, "easetype", iTween.EaseType.linear));
+        iTween.MoveTo(type3Spark2, iTween.Hash("y", posY + 0.48f,  "time", sparkMoveSpeed/2, "easetype", iTween.EaseType.linear));
+
+    }
+    public void moveTo3()
+    {
+        Invoke("moveTo4", sparkMoveSpeed);
+        iTween.MoveTo(type3Spark1, iTween.Hash("x", posX + 1.13f,  "time", sparkMoveSpeed, "easetype", iTween.EaseType.linear));
+        iTween.MoveTo(type3Spark2, iTween.Hash("x", posX - 1.18f,  "time", sparkMoveSpeed, "easetype", iTween.EaseType.linear));
+
+    }
+    public void moveTo4()
+    {
+        Invoke("moveTo1", sparkMoveSpeed / 2);
+        iTween.MoveTo(type3Spark1, iTween.Hash("y", posY + 1.25f,  "time", sparkMoveSpeed/2, "easetype", iTween.EaseType.linear));
+        iTween.MoveTo(type3Spark2, iTween.Hash("y", posY + 1.25f,  "time", sparkMoveSpeed/2, "easetype", iTween.EaseType.linear));
+
+    }
+}
