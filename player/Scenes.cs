@@ -102,9 +102,9 @@ public static class Scenes
         tagline.GetComponent<GUIText>().fontSize = 20;
         tagline.AddComponent<ResizeFontSize>();
 
-        type1Script icon1 = SpriteIcon("MoreGamesIcon1", 3, -2, "Type1Sprite0").AddComponent<type1Script>();
+        type1Script icon1 = SpriteIcon("MoreGamesIcon1", 1, -2, "Type1Sprite0").AddComponent<type1Script>();
         icon1.type1SpirteList = Sprites("Type1Sprite", 4);
-        icon1.arrowImg = Make("arrowImg", icon1.transform, 1.08f, 0, 0);
+        icon1.arrowImg = SpriteIcon("arrowImg", 1.08f, -2, "Arrow");
         SpriteIcon("MoreGamesIcon2", 4, -2, "Type2Sprite").AddComponent<type2script>();
         type3Script icon3 = Make("MoreGamesIcon3", null, 5, -2, 0).AddComponent<type3Script>();
         icon3.MGIcon = SpriteIcon("MGIcon", 5, -2, "MGIcon");
@@ -225,7 +225,7 @@ public static class Scenes
         colour._PathMaterial1 = NewMaterial("PathMaterial1");
         colour._PathColor = colour._ParticleColor = mShapeColours;
         colour._Speed = 1;
-        colour._Mdelay = 3;
+        colour._Mdelay = 1;
 
         if (!tutorial)
         {
@@ -240,7 +240,7 @@ public static class Scenes
             }
             spawner._PointsToCreateObject = new Transform[7];
             for (int i = 0; i < 7; i++)
-                spawner._PointsToCreateObject[i] = Make("PointsToCreateObject" + i, null, 0, 0.5f, 15 * (i + 1)).transform;
+                spawner._PointsToCreateObject[i] = Make("PointsToCreateObject" + i, null, 0, 0.5f, 30 + 15 * i).transform;
             return;
         }
 

@@ -16,9 +16,8 @@ public class AnimationEffect : MonoBehaviour {
 	void Update () {
 		_Object.localScale = Vector3.MoveTowards(_Object.localScale, mCurrentScale, 20 * 0.01f * Time.deltaTime);
 
-		// Only checks for growth; if the final scale is smaller than the initial one, the target
-		// flips every frame.
-		if (_Object.localScale.x >= mCurrentScale.x)
+		// Flips the target once the scale reaches it, so it pulses whichever scale is larger.
+		if (_Object.localScale == mCurrentScale)
 		{
          
          if (mCurrentScale == _IntialScale)
