@@ -16,6 +16,7 @@ public class JobTests : GameTest
         Host.Wait(0.5f);
         Assert.Equal("Loading.", spinner.loadingTxt.text);
         Assert.NotEqual(1, spinner.transform.rotation.w, 3);
+        Assert.Equal(60, Application.targetFrameRate);
 
         PlayerPrefs.SetInt("ISShowInstruction", 1);
         Tap(Find<HelpPageManager>("HelpPageManager")._StartButton);
@@ -49,6 +50,9 @@ public class JobTests : GameTest
         Assert.Equal(1, PlayerPrefs.GetInt("SoundStatus"));
         Assert.Equal(0, Find<UISoundHandler>("UISoundHandler")._BgAudio.volume);
         Assert.Equal("SoundOff", menu._SoundButton.texture.name);
+        Host.Press(896, 200);
+        Assert.Equal("SoundOn", menu._SoundButton.texture.name);
+        Host.Release();
 
         Tap(menu._PlayButton);
         Assert.Equal("GameScene", Host.sceneName);
@@ -97,6 +101,11 @@ public class JobTests : GameTest
         Transform play = Find<MainMenuUiHandler>("UIPage0")._PlayButton.transform;
         Host.Wait(1.6f);
         Assert.Equal(3, firstHandler.transform.mChildren.Count);
+        Assert.Equal("Type1Sprite1", GameObject.Find("MoreGamesIcon1").GetComponent<SpriteRenderer>().sprite.name);
+        Assert.Equal("Type4Sprite3", GameObject.Find("MoreGamesIcon4").GetComponent<SpriteRenderer>().sprite.name);
+        Assert.NotEqual(1.08f, GameObject.Find("arrowImg").transform.position.x);
+        Assert.NotEqual(1, GameObject.Find("MoreGamesIcon2").transform.localScale.y);
+        Assert.NotEqual("SpriteAnimation", Find<GUITexture>("SpriteAnimation").texture.name);
         float smallest = 1, largest = 0;
         for (int frame = 0; frame < 60; frame++, Host.Frame())
         {
@@ -110,8 +119,6 @@ public class JobTests : GameTest
 
         Assert.NotEqual(0, background.mTextureOffset.x);
         Assert.NotEqual(1, GameObject.Find("RotateObject").transform.rotation.w, 3);
-        Assert.Equal("Type1Sprite0", GameObject.Find("MoreGamesIcon1").GetComponent<SpriteRenderer>().sprite.name);
-        Assert.NotEqual("Type4Sprite0", GameObject.Find("MoreGamesIcon4").GetComponent<SpriteRenderer>().sprite.name);
         Assert.NotEqual(5, GameObject.Find("type3Spark1").transform.position.x, 1);
         Assert.Equal(53, Find<GUIText>("ResizeFontSize").fontSize);
         Assert.Equal(200, Find<GUITexture>("Sample").pixelInset.width);
@@ -187,6 +194,7 @@ public class JobTests : GameTest
         Tap(ui._Sound);
         Assert.Equal(1, PlayerPrefs.GetInt("SoundStatus"));
         Assert.Equal(0, Find<UISoundHandler>("UISoundHandler")._BgAudio.volume);
+        Assert.Equal("SoundOff", ui._Sound.texture.name);
         Tap(ui._MoreGames);
         Assert.Equal(1, Printed("Ads: more games page"));
 

@@ -147,6 +147,7 @@ namespace UnityEngine
             Input.mPressed = Input.mHeld = Input.mDown = Input.mUp = false;
             mFrame = 0;
             mPendingScene = -1;
+            Application.targetFrameRate = -1;
             sceneName = null;
         }
 
