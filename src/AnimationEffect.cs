@@ -16,7 +16,7 @@ public class AnimationEffect : MonoBehaviour {
 	void Update () {
 		_Object.localScale = Vector3.MoveTowards(_Object.localScale, mCurrentScale, 20 * 0.01f * Time.deltaTime);
 
-		// Flips the target once the scale reaches it, so it pulses whichever scale is larger.
+		// Flips the target once the scale reaches it, so it pulses between the two scales.
 		if (_Object.localScale == mCurrentScale)
 		{
          

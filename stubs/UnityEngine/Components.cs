@@ -109,12 +109,12 @@ namespace UnityEngine
 
     public class Rigidbody : Component
     {
-        public float mass = 1;
         public Vector3 velocity;
 
+        // With a mass of 1.
         public void AddForceAtPosition(Vector3 force, Vector3 position, ForceMode mode)
         {
-            velocity = velocity + force / mass * (mode == ForceMode.Impulse ? 1 : Time.deltaTime);
+            velocity = velocity + force * (mode == ForceMode.Impulse ? 1 : Time.deltaTime);
         }
     }
 

@@ -235,12 +235,11 @@ namespace UnityEngine
         public GameObject gameObject { get { return mGameObject; } }
         public Transform transform { get { return mGameObject.transform; } }
         public override string name { get { return mGameObject.name; } set { mGameObject.name = value; } }
-        public string tag { get { return mGameObject.tag; } set { mGameObject.tag = value; } }
+        public string tag { get { return mGameObject.tag; } }
         public bool active { get { return mGameObject.activeInHierarchy; } set { mGameObject.SetActive(value); } }
 
         public Renderer renderer { get { return GetComponent<Renderer>(); } }
         public Collider collider { get { return GetComponent<Collider>(); } }
-        public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
         public ParticleSystem particleSystem { get { return GetComponent<ParticleSystem>(); } }
         public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
         public GUIText guiText { get { return GetComponent<GUIText>(); } }
