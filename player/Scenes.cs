@@ -56,8 +56,8 @@ public static class Scenes
         menu._AddButton = Gui("AddButton", 0.9f, 0.9f, 128, 128, buttons);
         menu._SoundButtonIMage = Textures("SoundOn", "SoundOff");
         menu._SoundButtonAnimation = Pressable(menu._SoundButton);
-        menu._PlayButton.gameObject.AddComponent<AnimationEffect>()._Object = menu._PlayButton.transform;
-        AnimationEffect pulse = menu._PlayButton.GetComponent<AnimationEffect>();
+        AnimationEffect pulse = menu._PlayButton.gameObject.AddComponent<AnimationEffect>();
+        pulse._Object = menu._PlayButton.transform;
         pulse._IntialScale = new Vector3(0, 0, 1);
         pulse._FInalScale = new Vector3(0.02f, 0.02f, 1);
 
@@ -97,10 +97,10 @@ public static class Scenes
         logo.gameObject.AddComponent<SizeHandler>().Sample = logo;
         Gui("SpriteAnimation", 0.85f, 0.65f, 64, 64, null).gameObject.AddComponent<SpriteAnimation>()._AnimationSprites = Textures("Sparkle0", "Sparkle1", "Sparkle2");
         Gui("RotateObject", 0.15f, 0.6f, 64, 64, null).gameObject.AddComponent<RotateObject>();
-        GameObject tagline = Make("ResizeFontSize", null, 0.5f, 0.65f, 0);
-        tagline.AddComponent<GUIText>().text = "Match the shapes";
-        tagline.GetComponent<GUIText>().fontSize = 20;
-        tagline.AddComponent<ResizeFontSize>();
+        GUIText tagline = Text("ResizeFontSize", 0.5f, 0.65f, null);
+        tagline.text = "Match the shapes";
+        tagline.fontSize = 20;
+        tagline.gameObject.AddComponent<ResizeFontSize>();
 
         type1Script icon1 = SpriteIcon("MoreGamesIcon1", 1, -2, "Type1Sprite0").AddComponent<type1Script>();
         icon1.type1SpirteList = Sprites("Type1Sprite", 4);
