@@ -218,7 +218,7 @@ namespace UnityEngine
                     gameObject.DestroyTree();
             sceneName = mSceneNames[index];
             mLoading = true;
-            List<GameObject> before = new List<GameObject>(mObjects);
+            int first = mObjects.Count;
             try
             {
                 mBuilders[index]();
@@ -227,8 +227,8 @@ namespace UnityEngine
             {
                 mLoading = false;
             }
-            foreach (GameObject gameObject in mObjects.ToArray())
-                if (!before.Contains(gameObject) && gameObject.transform.parent == null)
+            foreach (GameObject gameObject in mObjects.GetRange(first, mObjects.Count - first))
+                if (gameObject.transform.parent == null)
                     Sync(gameObject);
             Print("Loaded scene " + index + " " + sceneName);
         }
@@ -329,9 +329,7 @@ namespace UnityEngine
             Camera camera = Camera.main;
             RaycastHit hit;
             if (camera && Physics.Raycast(camera.ScreenPointToRay(Input.mousePosition), out hit, Mathf.Infinity))
-                foreach (Component component in hit.collider.gameObject.mComponents.ToArray())
-                    if (component is MonoBehaviour && ((MonoBehaviour)component).mLive)
-                        Send((MonoBehaviour)component, "OnMouseDown");
+                SendToLive(hit.collider.gameObject, "OnMouseDown");
         }
 
         // Moves the bodies, then sends OnTriggerEnter to both objects when a trigger box starts to
@@ -361,8 +359,8 @@ namespace UnityEngine
             mTouching = touching;
             foreach (Tuple<Collider, Collider> pair in entered)
             {
-                Trigger(pair.Item1, pair.Item2);
-                Trigger(pair.Item2, pair.Item1);
+                SendToLive(pair.Item1.gameObject, "OnTriggerEnter", pair.Item2);
+                SendToLive(pair.Item2.gameObject, "OnTriggerEnter", pair.Item1);
             }
         }
 
@@ -375,11 +373,11 @@ namespace UnityEngine
             return true;
         }
 
-        static void Trigger(Collider receiver, Collider other)
+        static void SendToLive(GameObject receiver, string message, params object[] args)
         {
-            foreach (Component component in receiver.gameObject.mComponents.ToArray())
+            foreach (Component component in receiver.mComponents.ToArray())
                 if (component is MonoBehaviour && ((MonoBehaviour)component).mLive)
-                    Send((MonoBehaviour)component, "OnTriggerEnter", other);
+                    Send((MonoBehaviour)component, message, args);
         }
     }
 }
