@@ -67,6 +67,17 @@ public abstract class GameTest
                             .OrderBy(o => o.transform.position.z).First();
     }
 
+    // From the menu, or from a newly loaded one, once its entry animation has ended.
+    protected static Settings OpenSettings()
+    {
+        if (Host.sceneName != "UiScene_new")
+            Host.LoadScene("1");
+        Host.Wait(2.3f);
+        Tap(Find<MainMenuUiHandler>("UIPage0")._SettingsButton);
+        Host.Wait(2);
+        return Find<Settings>("UIPage1");
+    }
+
     protected static GUITexture ShapeButton(int shape)
     {
         return Host.mObjects.Select(o => o.GetComponent<HitObject>()).First(h => h && h._ObjectNumebr == shape)._HitObject;

@@ -307,14 +307,4 @@ public class JobTests : GameTest
         string particle = Host.Output.Last(line => line.StartsWith("MBEmitter"));
         Assert.Contains(", 9.50), colour RGBA(1.00, 0.00, 0.00, 1.00), scale (1.03, 1.03, 1.03)", particle);
     }
-
-    static Settings OpenSettings()
-    {
-        if (Host.sceneName != "UiScene_new")
-            Host.LoadScene("1");
-        Host.Wait(2.3f);
-        Tap(Find<MainMenuUiHandler>("UIPage0")._SettingsButton);
-        Host.Wait(2);
-        return Find<Settings>("UIPage1");
-    }
 }

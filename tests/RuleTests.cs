@@ -150,11 +150,7 @@ public class RuleTests : GameTest
     [Fact]
     public void BoughtNoAdsHidesTheButtonAndIsRemembered()
     {
-        Host.LoadScene("1");
-        Host.Wait(2.3f);
-        Tap(Find<MainMenuUiHandler>("UIPage0")._SettingsButton);
-        Host.Wait(2);
-        Settings settings = Find<Settings>("UIPage1");
+        Settings settings = OpenSettings();
         GoogleIAB.markBought("com.integer.areyousure.noads");
         Tap(settings._NoAdsButton);
         Assert.False(settings._NoAdsButton.gameObject.activeInHierarchy);
@@ -162,9 +158,6 @@ public class RuleTests : GameTest
 
         PlayerPrefs.SetString(gameConfigs.NoAdsDone, "");
         Host.LoadScene("1");
-        Host.Wait(2.3f);
-        Tap(Find<MainMenuUiHandler>("UIPage0")._SettingsButton);
-        Host.Frame();
-        Assert.False(Find<Settings>("UIPage1")._NoAdsButton.gameObject.activeInHierarchy);
+        Assert.False(OpenSettings()._NoAdsButton.gameObject.activeInHierarchy);
     }
 }

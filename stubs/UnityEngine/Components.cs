@@ -139,7 +139,7 @@ namespace UnityEngine
             get
             {
                 foreach (GameObject gameObject in Host.mObjects)
-                    if (gameObject.tag == "MainCamera" && !gameObject.mPrefab && gameObject.activeInHierarchy)
+                    if (gameObject.tag == "MainCamera" && gameObject.inScene)
                         return gameObject.GetComponent<Camera>();
                 return null;
             }
@@ -196,7 +196,7 @@ namespace UnityEngine
         {
             List<Collider> colliders = new List<Collider>();
             foreach (GameObject gameObject in Host.mObjects)
-                if (!gameObject.mPrefab && gameObject.activeInHierarchy)
+                if (gameObject.inScene)
                     foreach (Component component in gameObject.mComponents)
                         if (component is Collider && ((Collider)component).enabled)
                             colliders.Add((Collider)component);

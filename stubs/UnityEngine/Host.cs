@@ -82,9 +82,7 @@ namespace UnityEngine
                     Advance(routine);
             Step();
             mGuiButtons.Clear();
-            foreach (MonoBehaviour behaviour in mBehaviours.ToArray())
-                if (behaviour.mLive)
-                    Send(behaviour, "OnGUI");
+            Broadcast("OnGUI");
             if (mPendingScene >= 0)
                 LoadPending();
         }
@@ -116,9 +114,7 @@ namespace UnityEngine
 
         public static void Quit()
         {
-            foreach (MonoBehaviour behaviour in mBehaviours.ToArray())
-                if (behaviour.mLive)
-                    Send(behaviour, "OnApplicationQuit");
+            Broadcast("OnApplicationQuit");
         }
 
         // Marks a GameObject the scene holds as a template: its components don't run and it isn't on
@@ -163,7 +159,7 @@ namespace UnityEngine
             List<string> lines = new List<string> { "Scene " + SceneIndex(sceneName) + " " + sceneName };
             foreach (GameObject gameObject in mObjects)
             {
-                if (gameObject.mPrefab || !gameObject.activeInHierarchy)
+                if (!gameObject.inScene)
                     continue;
                 foreach (Component component in gameObject.mComponents)
                 {
@@ -296,6 +292,14 @@ namespace UnityEngine
             }
         }
 
+        // Sends a message to every live script.
+        static void Broadcast(string message)
+        {
+            foreach (MonoBehaviour behaviour in mBehaviours.ToArray())
+                if (behaviour.mLive)
+                    Send(behaviour, message);
+        }
+
         static void RunInvokes()
         {
             foreach (Invocation invocation in mInvokes.ToArray())
@@ -339,7 +343,7 @@ namespace UnityEngine
             foreach (GameObject gameObject in mObjects.ToArray())
             {
                 Rigidbody body = gameObject.rigidbody;
-                if (body && !gameObject.mPrefab && gameObject.activeInHierarchy)
+                if (body && gameObject.inScene)
                     gameObject.transform.position = gameObject.transform.position + body.velocity * Time.deltaTime;
             }
             List<Collider> colliders = Physics.Colliders();

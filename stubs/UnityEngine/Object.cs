@@ -145,6 +145,9 @@ namespace UnityEngine
             get { return mActiveSelf && !mDestroyed && (mTransform.parent == null || mTransform.parent.gameObject.activeInHierarchy); }
         }
 
+        // Active and not a template: what the scene shows and runs.
+        internal bool inScene { get { return !mPrefab && activeInHierarchy; } }
+
         public void SetActive(bool value)
         {
             mActiveSelf = value;
@@ -170,7 +173,7 @@ namespace UnityEngine
         public static GameObject Find(string name)
         {
             foreach (GameObject gameObject in Host.mObjects)
-                if (gameObject.name == name && !gameObject.mPrefab && gameObject.activeInHierarchy)
+                if (gameObject.name == name && gameObject.inScene)
                     return gameObject;
             return null;
         }
