@@ -27,6 +27,9 @@ public class CheckCollision : MonoBehaviour
 
     void OnTriggerEnter(Collider other)
     {
+        // Trigger messages reach disabled scripts too, so a disabled checker ignores them.
+        if (!this.enabled)
+            return;
         // Passing needs the other object's tag to match the player's; any other contact ends the
         // run.
         if (other.transform.CompareTag(_Player.tag))
@@ -43,7 +46,7 @@ public class CheckCollision : MonoBehaviour
         {
             UISoundHandler._Instances.playSfx(2);
             EventControl._Instances._GameOver();
-            // Stops further triggers here after game over.
+            // Ignores further triggers here after game over.
             this.enabled = false;
         }
 

@@ -8,6 +8,7 @@ public class ExampleClass : MonoBehaviour
 	public float _ScrollSpeed = 0.5f;
 	public Material _Rend;
 	public Dir _CurrentDir;
+	private float mOffset;
 
 	public enum Dir
 	{
@@ -29,24 +30,25 @@ public class ExampleClass : MonoBehaviour
 	// Update is called once per frame
 	void Update()
 	{
-		// _ScrollSpeed is eased toward the global speed but the offset below reads the global
-		// speed directly.
+		// _ScrollSpeed is eased toward the global speed, and the offset moves by it each frame that
+		// play runs.
 		_ScrollSpeed = Mathf.Lerp(_ScrollSpeed, GameConstants._fBgMoveSpeed, Time.deltaTime * 50);
+		mOffset += _ScrollSpeed * Time.deltaTime;
 
 		switch (_CurrentDir)
 		{
 			case Dir.Xdir:
 			{
-				// Offset grows with total time, e.g. 0.5 speed at 10 s gives 5; wrapping depends
+				// Offset grows while play runs, e.g. 0.5 speed for 10 s gives 5; wrapping depends
 				// on the texture repeat mode.
-				float offset = (Time.time * (GameConstants._fBgMoveSpeed));
+				float offset = mOffset;
 				_Rend.SetTextureOffset("_MainTex", new Vector2(offset, 0));
 				break;
 			}
 			case Dir.YDir:
 			{
 				// Negated so the Y scroll runs in the opposite direction to X.
-				float offset = (Time.time * (GameConstants._fBgMoveSpeed) * (-1));
+				float offset = mOffset * (-1);
 				_Rend.SetTextureOffset("_MainTex", new Vector2(0, offset));
 				break;
 			}

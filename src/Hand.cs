@@ -23,8 +23,8 @@ public class Hand : MonoBehaviour
         _Hand.localPosition = new Vector3(_Pos[pICount].localPosition.x,
                                 _Pos[pICount].localPosition.y, -3);
         _Hand.transform.renderer.enabled = true;
-        // Hides the hand after one second; calling again restarts it without cancelling the
-        // earlier hide.
+        // Hides the hand one second after the last call; calling again cancels the earlier hide.
+        CancelInvoke("DisableObject");
         Invoke("DisableObject",1);
     }
 

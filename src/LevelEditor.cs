@@ -62,12 +62,12 @@ public class LevelEditor : MonoBehaviour {
                     _CurrentObs[i].collider.enabled = true;
                 }
                
-                mCounter++;
+                // The counter stops at the final index, so later calls place the last level again.
+                mCounter = Mathf.Min(mCounter + 1, _Level.Length - 1);
             }
             else
             {
-                // Past the last level, the counter stays at the final index, but the call still
-                // only hides the obstacles.
+                // Only reached with no levels: there is nothing to place.
                 mCounter = _Level.Length - 1;
             }
 

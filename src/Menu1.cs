@@ -48,6 +48,7 @@ public class Menu1 : MonoBehaviour
 			AndroidJavaClass jc = new AndroidJavaClass("com.example.passmsg.MainActivity");
 		
 			jc.CallStatic("showPromoCode", "Enter Promo code to Unlock All Levels..","2015");
+			jc.Dispose();
 			Debug.Log("Menu1 showPromo clicked.");
 				}
 		if (GUI.Button (new Rect(100, 200, 200, 100), "FB Share")) {

@@ -49,9 +49,8 @@ public class PathEffect : MonoBehaviour
          // Both materials step the same amount, so they stay together when they start equal.
          _PathMaterial.color = Vector4.MoveTowards(_PathMaterial.color, mRandomSelectColor, _Speed*Time.deltaTime);
          _PathMaterial1.color = Vector4.MoveTowards(_PathMaterial1.color, mRandomSelectColor, _Speed * Time.deltaTime);
-         // Only the red channel is checked; the fade stops when red matches even if other channels
-         // still differ.
-         if (  _PathMaterial.color.r == mRandomSelectColor.r)
+         // The fade stops once the colour matches in every channel.
+         if (  _PathMaterial.color == mRandomSelectColor)
          {
             _ColorState = eChangeColor.None;
          }

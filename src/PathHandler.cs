@@ -23,12 +23,13 @@ public class PathHandler : MonoBehaviour {
         // Spin is frame-rate independent, and _Speed is in degrees per second.
         _Path.transform.Rotate(Vector3.up * _Speed * Time.deltaTime);
         
-        // Every _Delay seconds, plus the length of the last pause, the speed rises by
+        // Every _Delay seconds, plus the length of a pause in that interval, the speed rises by
         // _IncreaseSpeedValue.
         if (Time.time - mStartTime > _Delay + mPauseTime)
         {
             ChangeSpeed();
             mStartTime = Time.time;
+            mPauseTime = 0;
         }
 	}
 

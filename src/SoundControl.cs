@@ -11,6 +11,8 @@ public class SoundControl : MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
+		// ChangeSoundValue flips the status, so flip it first to show the saved one.
+		PlayerPrefs.SetInt ("SoundStatus", 1 - PlayerPrefs.GetInt ("SoundStatus"));
 		ChangeSoundValue ();
 	}
 	

@@ -33,10 +33,14 @@ public class SoundHandler : MonoBehaviour
          _Sound._NormalImage = _Image[0];
       }
 
-      // Volume is only raised here; with status 1 it keeps whatever the AudioSource had.
+      // Status 0 plays at full volume; status 1 mutes.
       if (PlayerPrefs.GetInt("SoundStatus") == 0)
       {
          _audioSource.volume = 1;
+      }
+      else
+      {
+         _audioSource.volume = 0;
       }
    }
 

@@ -81,7 +81,7 @@ public class UIControl1 : MonoBehaviour
 				mCurrentState = UIControl1.eUiState.Paused;
 				InterfaceHandler.Instance.sendRequest (eREQUEST_TYPE.ShowFullScreenAds, System.String.Empty, System.String.Empty, null);
 				isAnimationOn = true;
-				iTween.MoveTo (_Pause.gameObject, iTween.Hash ("y", _PauseIntialPos, "time", 0.5f, "delay", 0f, "easytype", "linear"));
+				iTween.MoveTo (_Pause.gameObject, iTween.Hash ("y", _PauseIntialPos, "time", 0.5f, "delay", 0f, "easetype", "linear"));
 				iTween.ScaleFrom (_RestartButton.gameObject, iTween.Hash ("x", -0.1f, "y", -0.16f, "time", 1f, "delay", 0.5f, "easetype", iTween.EaseType.easeOutElastic));
 				iTween.ScaleFrom (_Sound.gameObject, iTween.Hash ("x", -0.1f, "y", -0.16f, "time", 1f, "delay", 0.7f, "easetype", iTween.EaseType.easeOutElastic));
 				iTween.ScaleFrom (_MainMenuButton.gameObject, iTween.Hash ("x", -0.09f, "y", -0.14f, "time", 1f, "delay", 0.9f, "easetype", iTween.EaseType.easeOutElastic));
@@ -90,7 +90,7 @@ public class UIControl1 : MonoBehaviour
 				iTween.ScaleFrom (_ResumeButton.gameObject, iTween.Hash ("x", -0.075f, "y", -0.12f, "time", 1f, "delay", 1.3f, "easetype", iTween.EaseType.easeOutElastic,
                                                                          "oncomplete", "OnPauseEntryClickAnimationForButtons", "oncompleteTarget", this.gameObject));
 
-				iTween.MoveTo (_Resume.gameObject, iTween.Hash ("y", _ResumeFinalPos, "time", 0.5f, "delay", 0f, "easytype", "linear"));
+				iTween.MoveTo (_Resume.gameObject, iTween.Hash ("y", _ResumeFinalPos, "time", 0.5f, "delay", 0f, "easetype", "linear"));
 				
 				EventControl._Instances._GamePause ();
 				
@@ -98,8 +98,8 @@ public class UIControl1 : MonoBehaviour
 				UISoundHandler._Instances.playSfx (1);
 				mCurrentState = UIControl1.eUiState.Running;
 				AnimationParticle.SetActive(false);
-				iTween.MoveTo (_Pause.gameObject, iTween.Hash ("y", _PauseFinalPos, "time", 0.5f, "delay", 0f, "easytype", "linear"));
-				iTween.MoveTo (_Resume.gameObject, iTween.Hash ("y", _ResumeIntialPos, "time", 0.5f, "delay", 0f, "easytype", "linear"));
+				iTween.MoveTo (_Pause.gameObject, iTween.Hash ("y", _PauseFinalPos, "time", 0.5f, "delay", 0f, "easetype", "linear"));
+				iTween.MoveTo (_Resume.gameObject, iTween.Hash ("y", _ResumeIntialPos, "time", 0.5f, "delay", 0f, "easetype", "linear"));
 				
 				EventControl._Instances._GameResume ();
 				
@@ -160,7 +160,7 @@ public class UIControl1 : MonoBehaviour
 	public void GameStart ()
 	{
 		
-		iTween.MoveTo (_Pause.gameObject, iTween.Hash ("y", _PauseFinalPos, "time", 0.5f, "delay", 0f, "easytype", "linear"));
+		iTween.MoveTo (_Pause.gameObject, iTween.Hash ("y", _PauseFinalPos, "time", 0.5f, "delay", 0f, "easetype", "linear"));
 		
 		
 		
@@ -170,9 +170,9 @@ public class UIControl1 : MonoBehaviour
 	public void GameOver ()
 	{
 		mgameOver = true;
-		iTween.MoveTo (_GameOver.gameObject, iTween.Hash ("y", _ResumeFinalPos, "time", 0.5f, "delay", 0f, "easytype", "linear"));
-		iTween.MoveTo (_Pause.gameObject, iTween.Hash ("y", _PauseIntialPos, "time", 0.5f, "delay", 0f, "easytype", "linear"));
-		iTween.MoveTo (_Resume.gameObject, iTween.Hash ("y", _ResumeIntialPos, "time", 0.5f, "delay", 0f, "easytype", "linear"));
+		iTween.MoveTo (_GameOver.gameObject, iTween.Hash ("y", _GameOverFinalPos, "time", 0.5f, "delay", 0f, "easetype", "linear"));
+		iTween.MoveTo (_Pause.gameObject, iTween.Hash ("y", _PauseIntialPos, "time", 0.5f, "delay", 0f, "easetype", "linear"));
+		iTween.MoveTo (_Resume.gameObject, iTween.Hash ("y", _ResumeIntialPos, "time", 0.5f, "delay", 0f, "easetype", "linear"));
 		isAnimationOn = true;
 		AnimationParticle.SetActive(true);
 		iTween.ScaleFrom (_GameOverRestartButton.gameObject, iTween.Hash ("x", -0.1f, "y", -0.16f, "time", 1f, "delay", 0.9f, "easetype", iTween.EaseType.easeOutElastic));

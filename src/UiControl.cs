@@ -17,7 +17,7 @@ public class UiControl : MonoBehaviour
 	void GameStart ()
 	{
 		
-		iTween.MoveTo (_Pause.gameObject, iTween.Hash ("y", _PauseFinalPos, "time", 0.5f, "delay", 0f, "easytype", "linear"));
+		iTween.MoveTo (_Pause.gameObject, iTween.Hash ("y", _PauseFinalPos, "time", 0.5f, "delay", 0f, "easetype", "linear"));
 		
 	}
 

@@ -185,6 +185,8 @@ public class JobTests : GameTest
         Tap(ui._PauseButton);
         Transform shape = NextShape().transform;
         Vector3 stopped = shape.position;
+        Material background = Find<ExampleClass>("Background")._Rend;
+        float scrolled = background.mTextureOffset.y;
         Host.Wait(2.4f);
         Assert.Equal(stopped, shape.position);
         Assert.False(Find<PathHandler>("PathHandler").enabled);
@@ -201,6 +203,7 @@ public class JobTests : GameTest
         Tap(ui._ResumeButton);
         Host.Frame();
         Assert.True(shape.position.z < stopped.z);
+        Assert.InRange(background.mTextureOffset.y, scrolled - 0.02f, scrolled - 0.001f);
         Assert.True(Find<InputControl>("InputControl").enabled);
 
         Tap(ui._PauseButton);
@@ -221,8 +224,10 @@ public class JobTests : GameTest
     {
         EventControl events = StartRound();
         UIControl1 ui = Find<UIControl1>("UIControl1");
+        ui._GameOverFinalPos = 0.45f;
         events._GameOver();
         Host.Wait(2);
+        Assert.Equal(0.45f, ui._GameOver.position.y, 3);
         Tap(ui._GOFB);
         Tap(ui._GOTwitter);
         Tap(ui._GOWhatsApp);
@@ -291,10 +296,11 @@ public class JobTests : GameTest
         Host.LoadScene("store");
         Host.Frame();
         SoundControl sound = Find<SoundControl>("SoundControl");
-        Assert.Equal(1, PlayerPrefs.GetInt("SoundStatus"));
-        Tap(sound._Sound);
         Assert.Equal(0, PlayerPrefs.GetInt("SoundStatus"));
         Assert.Equal("SoundOn", sound._Sound.texture.name);
+        Tap(sound._Sound);
+        Assert.Equal(1, PlayerPrefs.GetInt("SoundStatus"));
+        Assert.Equal("SoundOff", sound._Sound.texture.name);
 
         Host.Tap(640, 400);
         Host.Wait(0.3f);

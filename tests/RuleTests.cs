@@ -116,6 +116,9 @@ public class RuleTests : GameTest
             Assert.True(placed[i].renderer.enabled && placed[i].collider.enabled);
         }
         Assert.All(level._ObsticalsSet.Where(set => set != chosen).SelectMany(set => set._obsticals), o => Assert.False(o.collider.enabled));
+
+        Find<LevelEditor>("LevelEditor").ChangeLevel();
+        Assert.All(placed, o => Assert.True(o.renderer.enabled && o.collider.enabled));
     }
 
     [Fact]

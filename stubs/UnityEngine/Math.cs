@@ -127,6 +127,10 @@ namespace UnityEngine
             return new Color(a.r + (b.r - a.r) * t, a.g + (b.g - a.g) * t, a.b + (b.b - a.b) * t, a.a + (b.a - a.a) * t);
         }
 
+        public static bool operator ==(Color a, Color b) { Vector4 d = new Vector4(a.r - b.r, a.g - b.g, a.b - b.b, a.a - b.a); return d.x * d.x + d.y * d.y + d.z * d.z + d.w * d.w < 1e-10f; }
+        public static bool operator !=(Color a, Color b) { return !(a == b); }
+        public override bool Equals(object other) { return other is Color && this == (Color)other; }
+        public override int GetHashCode() { return r.GetHashCode() ^ g.GetHashCode() ^ b.GetHashCode() ^ a.GetHashCode(); }
         public static implicit operator Vector4(Color c) { return new Vector4(c.r, c.g, c.b, c.a); }
         public static implicit operator Color(Vector4 v) { return new Color(v.x, v.y, v.z, v.w); }
         public override string ToString() { return string.Format("RGBA({0:F2}, {1:F2}, {2:F2}, {3:F2})", r, g, b, a); }

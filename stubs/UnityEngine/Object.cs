@@ -291,6 +291,11 @@ namespace UnityEngine
             Host.mInvokes.Add(new Host.Invocation { mTarget = this, mMethod = methodName, mTime = Time.time + time, mRepeat = repeatRate });
         }
 
+        public void CancelInvoke(string methodName)
+        {
+            Host.mInvokes.RemoveAll(invocation => invocation.mTarget == this && invocation.mMethod == methodName);
+        }
+
         public void StartCoroutine(IEnumerator routine)
         {
             Host.Advance(new Host.Routine { mOwner = this, mBody = routine });

@@ -70,7 +70,7 @@ namespace UnityEngine
         public static void Vibrate() { Host.Print("Handheld vibrates"); }
     }
 
-    public class AndroidJavaClass
+    public class AndroidJavaClass : IDisposable
     {
         readonly string mClassName;
 
@@ -80,6 +80,9 @@ namespace UnityEngine
         {
             Host.Print("AndroidJavaClass " + mClassName + "." + methodName + "(\"" + string.Join("\", \"", args) + "\")");
         }
+
+        // The bridge holds no Java object here, so there is nothing to release.
+        public void Dispose() { }
     }
 
     public class HideInInspector : Attribute { }
