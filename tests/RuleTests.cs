@@ -106,8 +106,9 @@ public class RuleTests : GameTest
     {
         Host.LoadScene("Tutorial");
         Host.Frame();
-        Level level = Find<LevelEditor>("LevelEditor")._Level[0];
-        Transform[] placed = Find<LevelEditor>("LevelEditor")._CurrentObs;
+        LevelEditor editor = Find<LevelEditor>("LevelEditor");
+        Level level = editor._Level[0];
+        Transform[] placed = editor._CurrentObs;
         ObsticalsSet chosen = level._ObsticalsSet.Single(set => set._obsticals.SequenceEqual(placed));
         for (int i = 0; i < placed.Length; i++)
         {
@@ -117,7 +118,7 @@ public class RuleTests : GameTest
         }
         Assert.All(level._ObsticalsSet.Where(set => set != chosen).SelectMany(set => set._obsticals), o => Assert.False(o.collider.enabled));
 
-        Find<LevelEditor>("LevelEditor").ChangeLevel();
+        editor.ChangeLevel();
         Assert.All(placed, o => Assert.True(o.renderer.enabled && o.collider.enabled));
     }
 
