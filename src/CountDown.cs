@@ -46,7 +46,7 @@ public class CountDown : MonoBehaviour
       }
       else
       {
-         if ((bool) _HelpCloseButton) {_HelpCloseButton.gameObject.SetActive(false);}
+         if (_HelpCloseButton) {_HelpCloseButton.gameObject.SetActive(false);}
          // With no help screen, the countdown begins straight away.
          DiableIntructionFromItween();
       }
@@ -68,7 +68,7 @@ public class CountDown : MonoBehaviour
       // Outside the tutorial, the help screen is marked as seen so it is skipped next time.
       if (PlayerPrefs.GetInt("IsTutorial") == 0) { PlayerPrefs.SetInt("ISShowInstruction", 1); }
       m_bIsEntryAnimation = false;
-      if ((bool) _HelpInstructions) { _HelpInstructions.gameObject.SetActive(false); }
+      if (_HelpInstructions) { _HelpInstructions.gameObject.SetActive(false); }
       CountDownStart();
       mCurrentAnimationCount = eCountAnimation.ScaleUp;
    }

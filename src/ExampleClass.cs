@@ -41,8 +41,7 @@ public class ExampleClass : MonoBehaviour
 			{
 				// Offset grows while play runs, e.g. 0.5 speed for 10 s gives 5; wrapping depends
 				// on the texture repeat mode.
-				float offset = mOffset;
-				_Rend.SetTextureOffset("_MainTex", new Vector2(offset, 0));
+				_Rend.SetTextureOffset("_MainTex", new Vector2(mOffset, 0));
 				break;
 			}
 			case Dir.YDir:
