@@ -4,11 +4,11 @@ public class Hand : MonoBehaviour
 {
     public Transform[] _Pos;
     public Transform _Hand;
-    public static Hand _Hand1;
+    public static Hand _Instances;
 	// Use this for initialization
 	void Start () 
 	{
-        _Hand1 = this;
+        _Instances = this;
 	}
 	
 	// Update is called once per frame

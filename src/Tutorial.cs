@@ -20,7 +20,7 @@ public class Tutorial : MonoBehaviour
             // The hit object must carry ChangeValue. Shapes are 1-based and hand positions
             // 0-based, hence the -1.
             EventControl._Instances._ChangeShape(mhit.transform.GetComponent<ChangeValue>().i);
-            Hand._Hand1.ShowHand(mhit.transform.GetComponent<ChangeValue>().i - 1);
+            Hand._Instances.ShowHand(mhit.transform.GetComponent<ChangeValue>().i - 1);
         }
 	}
 }
