@@ -28,10 +28,10 @@ public class UIAnimationHandler : MonoBehaviour
 				_pos.x += 0.5f;
 			}
 			isFirstHalf = !isFirstHalf;
-			GameObject RefMovingHandler_Ptr = Instantiate (_circleHandler) as GameObject;
-			RefMovingHandler_Ptr.transform.parent = this.transform;
-			RefMovingHandler_Ptr.GetComponent<CircleHandlerScript> ().createCircleEffect (_pos, _CircleTexture);
-			circleHandlerArray.Add (RefMovingHandler_Ptr);
+			GameObject newCircleHandler = Instantiate (_circleHandler) as GameObject;
+			newCircleHandler.transform.parent = this.transform;
+			newCircleHandler.GetComponent<CircleHandlerScript> ().createCircleEffect (_pos, _CircleTexture);
+			circleHandlerArray.Add (newCircleHandler);
 		}
 		for (int i = circleHandlerArray.Count - 1; i >= 0; i--) {
 			GameObject circleHandler = circleHandlerArray [i];
