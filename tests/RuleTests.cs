@@ -3,7 +3,7 @@ using Prime31;
 using UnityEngine;
 using Xunit;
 
-// The rules, branches and error paths that the jobs rest on.
+// The rules, branches and error paths that the game rests on.
 public class RuleTests : GameTest
 {
     [Fact]

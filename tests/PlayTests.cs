@@ -3,8 +3,8 @@ using Prime31;
 using UnityEngine;
 using Xunit;
 
-// One test a job of JOBS.md, played through the scenes as the start plays them.
-public class JobTests : GameTest
+// Plays each part of the game through the scenes as the start plays them.
+public class PlayTests : GameTest
 {
     [Fact]
     public void LaunchPageSpinsAddsDotsAndItsStartButtonOpensTheMenu()
